@@ -32,7 +32,8 @@ namespace KeywordsSpy
 
         /// <summary>
         /// Returns the whole response body as text. Any HTTP or network error propagates to the
-        /// caller, and the response and reader are left for the garbage collector to close.
+        /// caller. The response and reader are closed before returning, so the pooled connection
+        /// is free for the next request.
         /// </summary>
         protected string getResponse(string uri)
         {
@@ -47,11 +48,15 @@ namespace KeywordsSpy
             IWebProxy proxy = WebRequest.DefaultWebProxy;
             proxy.Credentials = CredentialCache.DefaultNetworkCredentials;
             webRequest.Proxy = proxy;
-            HttpWebResponse response = (HttpWebResponse)webRequest.GetResponse();
-            var responseStream = response.GetResponseStream();
-            var sr = new StreamReader(responseStream);
-            var yandexXMLJson = sr.ReadToEnd();
-            return yandexXMLJson;
+            using (HttpWebResponse response = (HttpWebResponse)webRequest.GetResponse())
+            {
+                var responseStream = response.GetResponseStream();
+                using (var sr = new StreamReader(responseStream))
+                {
+                    var yandexXMLJson = sr.ReadToEnd();
+                    return yandexXMLJson;
+                }
+            }
         }
 
         /// <summary>
@@ -490,6 +495,9 @@ namespace KeywordsSpy
                     var dn = getsitesResult.Names[s];
                     string targetURL = API.DomainTransition + dn;
                     ProcessStartInfo psi = new ProcessStartInfo(targetURL);
+                    // Mono on Unix cannot start an address itself; the desktop's opener can.
+                    if (Environment.OSVersion.Platform == PlatformID.Unix)
+                        psi = new ProcessStartInfo("xdg-open", targetURL);
                     Process.Start(psi);
                 }
                 else
@@ -647,6 +655,11 @@ namespace KeywordsSpy
         {
             SettingsDialog Settings = new SettingsDialog();
             Settings.ShowDialog();
+        }
+
+        private void выходToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)

@@ -11,14 +11,14 @@ namespace Scanning
         public int Revision;
         public Dictionary<string, string> Names;
         public Dictionary<string, string> Descriptions;
-        public Dictionary<string, string> Details;
+        public Dictionary<string, string> errordomains;
 
         public StringMaps()
         {
             // Created here so callers can add entries without a null check.
             this.Names = new Dictionary<string, string>();
             this.Descriptions = new Dictionary<string, string>();
-            this.Details = new Dictionary<string, string>();
+            this.errordomains = new Dictionary<string, string>();
         }
     }
 }
