@@ -52,7 +52,7 @@ public class MainFormTests
     [Fact]
     public void ImportAddsEachNonBlankLineChecked()
     {
-        string file = Path.GetTempFileName();
+        string file = Path.Combine(Ui.Folder, "links.txt");
         File.WriteAllText(file, "alpha.test\n\n   \n beta.test \n");
         WithMainForm(form =>
         {
@@ -97,27 +97,34 @@ public class MainFormTests
         });
     }
 
+    private static decimal shownCount;
+
     private static Action<Form> SetCount(int count, DialogResult button)
     {
         return dialog =>
         {
-            Ui.All(dialog).OfType<NumericUpDown>().First(c => c.Visible).Value = count;
+            var upDown = Ui.All(dialog).OfType<NumericUpDown>().First(c => c.Visible);
+            shownCount = upDown.Value;
+            upDown.Value = count;
             Ui.All(dialog).OfType<Button>().First(b => b.DialogResult == button).PerformClick();
         };
     }
 
     [Fact]
-    public void SettingsOkSetsTheCountAndCancelKeepsIt()
+    public void SettingsShowsTheCountOkSetsItAndCancelKeepsIt()
     {
         WithMainForm(form =>
         {
             var settings = form.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First().DropDownItems[0];
+            Program.Config.SetCurrentCount(5);
             Ui.Answer(SetCount(3, DialogResult.OK));
             settings.PerformClick();
+            Assert.Equal(5, shownCount);
             Assert.Equal(3, Program.Config.GetCurrentCount());
 
             Ui.Answer(SetCount(7, DialogResult.Cancel));
             settings.PerformClick();
+            Assert.Equal(3, shownCount);
             Assert.Equal(3, Program.Config.GetCurrentCount());
         });
     }

@@ -14,7 +14,7 @@ using Xunit;
 /// </summary>
 public class StandIn : IDisposable
 {
-    public readonly string BrowserLog = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
+    public readonly string BrowserLog = Path.Combine(Ui.Folder, "browser.log");
     private readonly Process server;
 
     public StandIn()
@@ -37,7 +37,6 @@ public class StandIn : IDisposable
     public void Dispose()
     {
         server.Kill();
-        File.Delete(BrowserLog);
     }
 }
 
@@ -130,7 +129,7 @@ public class SearchTests
     [Fact]
     public void SaveReportWritesTheThreeTablesOrSaysItCannot()
     {
-        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".html");
+        string path = Path.Combine(Ui.Folder, "report.html");
         MainFormTests.WithMainForm(form =>
         {
             Search(form, 2, Links);
@@ -158,7 +157,7 @@ public class SearchTests
     [Fact]
     public void ExportWritesOneLinePerResultWithOpenStatistics()
     {
-        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+        string path = Path.Combine(Ui.Folder, "domains.txt");
         MainFormTests.WithMainForm(form =>
         {
             Search(form, 2, Links);

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Security.Cryptography;
-using System.Windows.Forms;
 using Configuration;
 using Hosting;
 using KeywordsSpy;

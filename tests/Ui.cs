@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -20,8 +19,15 @@ internal static class Ui
     // that first set up the synchronization context, so a later thread would never get them.
     private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
 
+    /// <summary>A fresh folder for the files the tests choose in file dialogs.</summary>
+    public static readonly string Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+
     static Ui()
     {
+        // Mono's file dialog opens in the folder it last used, and blocks there on reading a
+        // named pipe, as /tmp holds: it starts in the tests' folder instead.
+        typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue")
+            .Invoke(null, new object[] { "FileDialog", "LastFolder", Folder });
         var thread = new Thread(() =>
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
