@@ -92,7 +92,7 @@ internal static class Ui
 
     public static string MessageText(Form box)
     {
-        return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+        return Get<string>(box, "msgbox_text");
     }
 
     public static T Get<T>(object owner, string field)
