@@ -18,7 +18,7 @@ namespace KeywordsSpy
         private const int MAX_EXPORT = 1000;
         private MyBackgroundWorker[] getSitesWorkers;
         private int[] PGress;
-        private StringMaps getsitesResult;
+        private StringMaps getsitesResult = new StringMaps();
         private MyBackgroundWorker CSVExportWorker;
 
         public MainForm()
@@ -370,7 +370,7 @@ namespace KeywordsSpy
                     // matched against lowercase text and every domain found is lowercase.
                     string jsonString = getResponse(
                       API.YandexXMLURL +
-                        word).ToLower();
+                        Uri.EscapeDataString(word)).ToLower();
 
                     string domain = "";
                     int urlindex = jsonString.IndexOf(API.YandexXMLurlklaster);
@@ -383,8 +383,8 @@ namespace KeywordsSpy
                         // match, so the value is taken after the colon, the quote and one more
                         // character, and ends before the first '}', ')' or ','. If urlindexStart
                         // is -1 the start offset becomes 2, and if no terminator follows,
-                        // IndexOfAny returns -1 and Substring throws; the outer catch then skips
-                        // the word with no error recorded.
+                        // IndexOfAny returns -1 and Substring throws; the outer catch then records
+                        // the word as an error.
                         string domainHost = jsonString.Substring(urlindexStart + 3, urlindexEnd - urlindexStart - 3);
                         domainHost = domainHost.Replace(@"\\u2044", @"/");
                         domainHost = domainHost.Replace(@"\\u2022", @"/");
@@ -427,9 +427,9 @@ namespace KeywordsSpy
                         else
                             getsitesResult.Descriptions.Add(word, domain);
                     }
-                    catch (Exception) { continue; }
+                    catch (Exception ex) { getsitesResult.errordomains.Add(word, ex.Message); continue; }
                 }
-                catch (Exception) { }
+                catch (Exception ex) { getsitesResult.errordomains.Add(word, ex.Message); }
             }
             e.Result = getsitesResult;
         }
@@ -459,9 +459,9 @@ namespace KeywordsSpy
         }
         private void StopKeywordsClick(object sender, EventArgs e)
         {
-            // This assumes a run has already created the workers; getSitesWorkers is null until
-            // Begin has been clicked once.
-            for (int i = 0; i < Program.Config.GetCurrentCount(); i++)
+            // getSitesWorkers is null until Begin has been clicked once.
+            if (getSitesWorkers != null)
+                for (int i = 0; i < Program.Config.GetCurrentCount(); i++)
                     if (getSitesWorkers[i].IsBusy)
                         getSitesWorkers[i].CancelAsync();
             if (CSVExportWorker.IsBusy)
@@ -516,11 +516,13 @@ namespace KeywordsSpy
             if (SitemapExportDialog1.ShowDialog() != DialogResult.OK)
                 return;
             results.saveFile = SitemapExportDialog1.FileNames[0];
-            // Only domains that are checked and have open statistics are collected, but the export
-            // below writes every result set in full and ignores this list.
+            // Only domains that are checked and have open statistics are written to the open
+            // table; with none checked, every domain with open statistics is.
             foreach (string dname in GoToSite.CheckedItems)
                 if (getsitesResult.Names.ContainsKey(dname))
                     results.domains.Add(dname);
+            if (results.domains.Count == 0)
+                results.domains.AddRange(getsitesResult.Names.Keys);
             CSVExportWorker.RunWorkerAsync(results);
             UpdateFormControl();
         }
@@ -541,7 +543,7 @@ namespace KeywordsSpy
 
             writer.WriteLine("<html><body>");
             writer.WriteLine("<h3>Сайты с открытой метрикой</h3><table border=\"1\">");
-            foreach (string word in this.getsitesResult.Names.Keys)
+            foreach (string word in args.domains)
             {
                 string site = WebUtility.HtmlEncode(this.getsitesResult.Names[word].ToString());
                 writer.WriteLine("<tr>");
