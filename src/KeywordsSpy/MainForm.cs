@@ -137,7 +137,7 @@ namespace KeywordsSpy
                 this.GoToSite.Enabled = true;
                 // Export is offered only after a finished run that counted at least one found
                 // site.
-                if (getsitesResult != null && getsitesResult.Revision > 0)
+                if (getsitesResult != null && getsitesResult.foundcount > 0)
                     this.ExportDomains.Enabled = true;
                 else
                     this.ExportDomains.Enabled = false;
@@ -279,11 +279,11 @@ namespace KeywordsSpy
                 if (!e.Cancelled)
                 {
                     StringMaps result = (StringMaps)e.Result;
-                    getsitesResult.Revision += result.Revision;
-                    foreach (KeyValuePair<string, string> pair in result.Names)
-                        getsitesResult.Names.Add(pair.Key, pair.Value);
-                    foreach (KeyValuePair<string, string> pair in result.Descriptions)
-                        getsitesResult.Descriptions.Add(pair.Key, pair.Value);
+                    getsitesResult.foundcount += result.foundcount;
+                    foreach (KeyValuePair<string, string> pair in result.opendomains)
+                        getsitesResult.opendomains.Add(pair.Key, pair.Value);
+                    foreach (KeyValuePair<string, string> pair in result.closeddomains)
+                        getsitesResult.closeddomains.Add(pair.Key, pair.Value);
                     foreach (KeyValuePair<string, string> pair in result.errordomains)
                         getsitesResult.errordomains.Add(pair.Key, pair.Value);
                 }
@@ -304,8 +304,8 @@ namespace KeywordsSpy
                     }
                     else
                     {
-                        LabelFoundSitesTotal.Text = getsitesResult.Revision.ToString();
-                        labelWithMetrica.Text = getsitesResult.Names.Count.ToString();
+                        LabelFoundSitesTotal.Text = getsitesResult.foundcount.ToString();
+                        labelWithMetrica.Text = getsitesResult.opendomains.Count.ToString();
                     }
 
                     ShowDomains();
@@ -319,7 +319,7 @@ namespace KeywordsSpy
         private void ShowDomains()
         {
             this.GoToSite.Items.Clear();
-            foreach (KeyValuePair<string, string> pair in getsitesResult.Names)
+            foreach (KeyValuePair<string, string> pair in getsitesResult.opendomains)
                 this.GoToSite.Items.Add(pair.Key);
         }
 
@@ -418,14 +418,14 @@ namespace KeywordsSpy
                             domain = jsonString.Substring(urlindex+19, urlindexEnd - urlindex - 19);
                         }
                     }
-                    getsitesResult.Revision++;
+                    getsitesResult.foundcount++;
                     
                     try
                     {
                         if (IsMetrikaOpen(API.MetrikaURL + domain))
-                            getsitesResult.Names.Add(word, domain);
+                            getsitesResult.opendomains.Add(word, domain);
                         else
-                            getsitesResult.Descriptions.Add(word, domain);
+                            getsitesResult.closeddomains.Add(word, domain);
                     }
                     catch (Exception ex) { getsitesResult.errordomains.Add(word, ex.Message); continue; }
                 }
@@ -490,9 +490,9 @@ namespace KeywordsSpy
             if (GoToSite.SelectedItem != null)
             {
                 var s = GoToSite.SelectedItem.ToString();
-                if (getsitesResult.Names.ContainsKey(s))
+                if (getsitesResult.opendomains.ContainsKey(s))
                 {
-                    var dn = getsitesResult.Names[s];
+                    var dn = getsitesResult.opendomains[s];
                     string targetURL = API.DomainTransition + dn;
                     ProcessStartInfo psi = new ProcessStartInfo(targetURL);
                     // Mono on Unix cannot start an address itself; the desktop's opener can.
@@ -519,10 +519,10 @@ namespace KeywordsSpy
             // Only domains that are checked and have open statistics are written to the open
             // table; with none checked, every domain with open statistics is.
             foreach (string dname in GoToSite.CheckedItems)
-                if (getsitesResult.Names.ContainsKey(dname))
+                if (getsitesResult.opendomains.ContainsKey(dname))
                     results.domains.Add(dname);
             if (results.domains.Count == 0)
-                results.domains.AddRange(getsitesResult.Names.Keys);
+                results.domains.AddRange(getsitesResult.opendomains.Keys);
             CSVExportWorker.RunWorkerAsync(results);
             UpdateFormControl();
         }
@@ -545,7 +545,7 @@ namespace KeywordsSpy
             writer.WriteLine("<h3>Сайты с открытой метрикой</h3><table border=\"1\">");
             foreach (string word in args.domains)
             {
-                string site = WebUtility.HtmlEncode(this.getsitesResult.Names[word].ToString());
+                string site = WebUtility.HtmlEncode(this.getsitesResult.opendomains[word].ToString());
                 writer.WriteLine("<tr>");
                 writer.WriteLine("<td>");
                 writer.WriteLine(WebUtility.HtmlEncode(word));
@@ -556,9 +556,9 @@ namespace KeywordsSpy
                 writer.WriteLine("</tr>");
             }
             writer.WriteLine("</table><h3>Сайты с закрытой метрикой</h3><table border=\"1\">");
-            foreach (string word in this.getsitesResult.Descriptions.Keys)
+            foreach (string word in this.getsitesResult.closeddomains.Keys)
             {
-                string site = WebUtility.HtmlEncode(this.getsitesResult.Descriptions[word].ToString());
+                string site = WebUtility.HtmlEncode(this.getsitesResult.closeddomains[word].ToString());
                 writer.WriteLine("<tr>");
                 writer.WriteLine("<td>");
                 writer.WriteLine(WebUtility.HtmlEncode(word));
@@ -614,7 +614,7 @@ namespace KeywordsSpy
 
         private void ExportDomains_Click(object sender, EventArgs e)
         {
-            if (getsitesResult == null || getsitesResult.Revision < 1)
+            if (getsitesResult == null || getsitesResult.foundcount < 1)
             {
                 MessageBox.Show("Нет результатов, которые вы хотите сохранить.", "Ошибка экспорта", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -625,8 +625,8 @@ namespace KeywordsSpy
             string filename = DomainsExportDialog.FileName;
             var writer = new StreamWriter(filename, false, Encoding.Default);
 
-            // The keyword keys of Names are written, not the domains they map to.
-            foreach (string dname in getsitesResult.Names.Keys)
+            // The keyword keys of opendomains are written, not the domains they map to.
+            foreach (string dname in getsitesResult.opendomains.Keys)
                 writer.WriteLine(dname);
 
             writer.Flush();

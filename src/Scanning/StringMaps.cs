@@ -3,21 +3,22 @@ namespace Scanning
     using System.Collections.Generic;
 
     /// <summary>
-    /// Holds three string-to-string lookups plus a revision number; every dictionary starts empty,
-    /// never null.
+    /// Holds a search's results: the count of sites found, and each link with its site, by whether
+    /// the site's statistics are open or closed, or with the error that stopped it. Every
+    /// dictionary starts empty, never null.
     /// </summary>
     internal class StringMaps
     {
-        public int Revision;
-        public Dictionary<string, string> Names;
-        public Dictionary<string, string> Descriptions;
+        public int foundcount;
+        public Dictionary<string, string> opendomains;
+        public Dictionary<string, string> closeddomains;
         public Dictionary<string, string> errordomains;
 
         public StringMaps()
         {
             // Created here so callers can add entries without a null check.
-            this.Names = new Dictionary<string, string>();
-            this.Descriptions = new Dictionary<string, string>();
+            this.opendomains = new Dictionary<string, string>();
+            this.closeddomains = new Dictionary<string, string>();
             this.errordomains = new Dictionary<string, string>();
         }
     }
