@@ -73,7 +73,7 @@ public class SearchTests
 
     private static string[] Counters(MainForm form)
     {
-        return new[] { "labelKeywordsTotal", "LabelWithMetrica", "LabelFoundSitesTotal", "labelWithMetrica" }
+        return new[] { "labelKeywordsTotal", "LabelProcessedTotal", "LabelFoundSitesTotal", "labelWithMetrica" }
             .Select(name => Ui.Get<Label>(form, name).Text).ToArray();
     }
 

@@ -46,7 +46,7 @@ namespace KeywordsSpy
             this.SearchControlGroup = new System.Windows.Forms.GroupBox();
             this.ExportDomains = new System.Windows.Forms.Button();
             this.labelKeywordsTotal = new System.Windows.Forms.Label();
-            this.LabelWithMetrica = new System.Windows.Forms.Label();
+            this.LabelProcessedTotal = new System.Windows.Forms.Label();
             this.labelWithMetrica = new System.Windows.Forms.Label();
             this.LabelFoundSitesTotal = new System.Windows.Forms.Label();
             this.StopKeywords = new System.Windows.Forms.Button();
@@ -211,7 +211,7 @@ namespace KeywordsSpy
             // 
             this.SearchControlGroup.Controls.Add(this.ExportDomains);
             this.SearchControlGroup.Controls.Add(this.labelKeywordsTotal);
-            this.SearchControlGroup.Controls.Add(this.LabelWithMetrica);
+            this.SearchControlGroup.Controls.Add(this.LabelProcessedTotal);
             this.SearchControlGroup.Controls.Add(this.labelWithMetrica);
             this.SearchControlGroup.Controls.Add(this.LabelFoundSitesTotal);
             this.SearchControlGroup.Controls.Add(this.LabelFound);
@@ -245,14 +245,14 @@ namespace KeywordsSpy
             this.labelKeywordsTotal.TabIndex = 17;
             this.labelKeywordsTotal.Text = "0";
             // 
-            // LabelWithMetrica
+            // LabelProcessedTotal
             // 
-            this.LabelWithMetrica.AutoSize = true;
-            this.LabelWithMetrica.Location = new System.Drawing.Point(122, 71);
-            this.LabelWithMetrica.Name = "LabelWithMetrica";
-            this.LabelWithMetrica.Size = new System.Drawing.Size(10, 13);
-            this.LabelWithMetrica.TabIndex = 16;
-            this.LabelWithMetrica.Text = "0";
+            this.LabelProcessedTotal.AutoSize = true;
+            this.LabelProcessedTotal.Location = new System.Drawing.Point(122, 71);
+            this.LabelProcessedTotal.Name = "LabelProcessedTotal";
+            this.LabelProcessedTotal.Size = new System.Drawing.Size(10, 13);
+            this.LabelProcessedTotal.TabIndex = 16;
+            this.LabelProcessedTotal.Text = "0";
             // 
             // labelWithMetrica
             // 
@@ -482,7 +482,7 @@ namespace KeywordsSpy
         private System.Windows.Forms.ProgressBar ProgressBar;
         private System.Windows.Forms.Button StopKeywords;
         private System.Windows.Forms.Label labelKeywordsTotal;
-        private System.Windows.Forms.Label LabelWithMetrica;
+        private System.Windows.Forms.Label LabelProcessedTotal;
         private System.Windows.Forms.Label labelWithMetrica;
         private System.Windows.Forms.Label LabelFoundSitesTotal;
         private System.Windows.Forms.OpenFileDialog keywordsImportDialog;

@@ -195,7 +195,7 @@ namespace KeywordsSpy
         private void BeginKeywordsClick(object sender, EventArgs e)
         {
             // labelKeywordsTotal shows the checked count before deduplication, and
-            // LabelWithMetrica below shows the count after it.
+            // LabelProcessedTotal below shows the count after it.
             labelKeywordsTotal.Text = KeywordsList.CheckedIndices.Count.ToString();
             List<string> keywords = new List<string>();
             foreach (int i in KeywordsList.CheckedIndices)
@@ -210,7 +210,7 @@ namespace KeywordsSpy
                 if (!keywords.Contains(keyword))
                     keywords.Add(keyword);
             }
-            LabelWithMetrica.Text = keywords.Count.ToString();
+            LabelProcessedTotal.Text = keywords.Count.ToString();
             this.ProgressBar.Value = 0;
 
 
@@ -296,7 +296,7 @@ namespace KeywordsSpy
                     if (e.Cancelled)
                     {
                         labelKeywordsTotal.Text = "Операция прервана";
-                        LabelWithMetrica.Text = "Операция прервана";
+                        LabelProcessedTotal.Text = "Операция прервана";
                         LabelFoundSitesTotal.Text = "Операция прервана";
                         labelWithMetrica.Text = "Операция прервана";
 
