@@ -4,7 +4,7 @@ namespace Configuration
     using System;
 
     /// <summary>
-    /// Holds the result count and the step, both kept above zero by their setters.
+    /// Holds the search worker count and the step, both kept above zero by their setters.
     /// </summary>
     internal class CounterConfig
     {
@@ -42,9 +42,9 @@ namespace Configuration
             try
             {
                 System.Xml.XmlDocument document = new System.Xml.XmlDocument();
-                System.Xml.XmlElement newChild = document.CreateElement(StringTable.Get(6288));
-                newChild.SetAttribute(StringTable.Get(6306), this.CurrentCount.ToString());
-                document.AppendChild(newChild);
+                System.Xml.XmlElement element = document.CreateElement(StringTable.Get(6288));
+                element.SetAttribute(StringTable.Get(6306), this.CurrentCount.ToString());
+                document.AppendChild(element);
                 document.Save(AppPaths.GetConfigFilePath());
             }
             catch

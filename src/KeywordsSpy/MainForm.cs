@@ -335,7 +335,7 @@ namespace KeywordsSpy
                     this.PGress[instance.ThreadID] = e.ProgressPercentage;
                     int Progress = 0;
                     for (int i = 0; i < Program.Config.GetCurrentCount(); i++)
-                        Progress += (int)((double)this.PGress[i] / (double)Program.Config.GetCurrentCount());
+                        Progress += (int)((double)this.PGress[i] / Program.Config.GetCurrentCount());
                     this.ProgressBar.Value = Progress;
                     this.ProgressBar.Update();
                 }

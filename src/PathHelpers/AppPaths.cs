@@ -12,8 +12,7 @@ namespace PathHelpers
         {
             string directoryName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             // Plain concatenation, so the appended string must begin with a path separator.
-            string path = directoryName + StringTable.Get(7772);
-            return path;
+            return directoryName + StringTable.Get(7772);
         }
     }
 }
